@@ -2,6 +2,20 @@ using System;
 using System.Configuration;
 
 /// <summary>
+/// The licence the program runs under.
+/// </summary>
+internal interface ProductVersion
+{
+	string Version { get; }
+	string Name { get; }
+	bool Expired { get; }
+	bool IsTrial { get; }
+	bool IsFull { get; }
+}
+
+enum Environment { Dev, Prod }
+
+/// <summary>
 /// Trial licence measured from the last write time of a marker file created on first check.
 /// </summary>
 internal class TrialVersion : ProductVersion

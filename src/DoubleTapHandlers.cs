@@ -1,6 +1,14 @@
 using System.Windows.Forms;
 
 /// <summary>
+/// What a quick double tap of Caps Lock does.
+/// </summary>
+public interface IDoubleTapHandler
+{
+	void HandleDoubleTap();
+}
+
+/// <summary>
 /// Double tap sends a synthetic Caps Lock press, so the lock still toggles.
 /// </summary>
 public class ClassicCapsLock : IDoubleTapHandler

@@ -3,6 +3,27 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 /// <summary>
+/// Called with true when the clutch engages and with false when it disengages.
+/// </summary>
+delegate void ClutchStateHandler(bool engaged);
+
+/// <summary>
+/// Decides for every key event from the hook whether it is consumed (true) or let through.
+/// </summary>
+interface IEngine
+{
+	event ClutchStateHandler ClutchState;
+
+	bool HandleKeyDown(Keys key);
+
+	bool HandleKeyUp(Keys key);
+
+	bool ClutchEngaged { get; }
+
+	void Reset();
+}
+
+/// <summary>
 /// Only tracks the clutch and double tap; no mapped actions ever fire.
 /// </summary>
 class MutedEngine : IEngine

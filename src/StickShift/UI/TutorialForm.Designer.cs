@@ -30,10 +30,10 @@ public class TutorialForm : Form, ITutorialDisplay {
     public TutorialForm() {
         InitializeComponent();
 
-        Icon = new System.Drawing.Icon(@"res\application.ico");
-        logo.Image = System.Drawing.Image.FromFile(@"res\logo-256.png");
-        sandboxTextbox.Text = System.IO.File.ReadAllText(@"res\SANDBOX");
-        basicMovementLayoutImage.Image = System.Drawing.Image.FromFile(@"res\layout.png");
+        Icon = new System.Drawing.Icon(@"res/application.ico");
+        logo.Image = System.Drawing.Image.FromFile(@"res/logo-256.png");
+        sandboxTextbox.Text = System.IO.File.ReadAllText(@"res/SANDBOX");
+        basicMovementLayoutImage.Image = System.Drawing.Image.FromFile(@"res/layout.png");
         
         engine = new TutorialEngine(FirstRunTutorialSteps.STEPS, this);
     }
