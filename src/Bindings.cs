@@ -100,5 +100,16 @@ class Bindings
 		{Keys.RWin,        kb.pass("Windows", VirtualKeys.RightWindows)},
 
 		{Keys.Apps, kb.pass("Apps", VirtualKeys.Application)},
+
+		// Clipboard buffers
+		{Keys.D1, buffers.newBuffer("1")},
+		{Keys.D2, buffers.newBuffer("2")},
+		{Keys.D3, buffers.newBuffer("3")},
+		{Keys.D4, buffers.newBuffer("4")},
+		{Keys.D5, buffers.newBuffer("5")},
+		{Keys.D6, buffers.newBuffer("6")},
+		{Keys.D7, buffers.newBuffer("7")},
+		{Keys.D8, buffers.newBuffer("8")},
+		{Keys.D9, buffers.newBuffer("9")},
 	};
 }

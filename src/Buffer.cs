@@ -36,11 +36,15 @@ class Buffer : IAction
 		Clipboard.Clear();
 		if (contents != null)
 		{
+			// Every format goes into one data object, since each SetData call replaces the whole
+			// clipboard.
+			DataObject data = new DataObject();
 			foreach (KeyValuePair<string,object> pair in contents)
 			{
 				Logger.Debug(" " + pair.Key + " : " + pair.Value);
-				Clipboard.SetData(pair.Key, pair.Value);
+				data.SetData(pair.Key, pair.Value);
 			}
+			Clipboard.SetDataObject(data, true);
 		}
 		else
 		{
