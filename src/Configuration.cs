@@ -13,6 +13,9 @@ internal interface ProductVersion
 	bool IsFull { get; }
 }
 
+/// <summary>
+/// Where the program runs; diagnostics are recorded only in Dev.
+/// </summary>
 enum Environment { Dev, Prod }
 
 /// <summary>
