@@ -5,7 +5,7 @@ using System.Linq;
 /// </summary>
 class kb
 {
-	public static IAction chrord(params VirtualKeys[] vks)
+	public static IAction chord(params VirtualKeys[] vks)
 		{ return new Chord("", vks); }
 
 	/// <summary>
