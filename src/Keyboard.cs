@@ -22,8 +22,8 @@ class Keyboard
 
 	public static void InjectKeyUp(VirtualKeys vk)
 	{
-		// Flag 2 is KEYEVENTF_KEYUP; 0x45 is always passed as the scan code.
-		keybd_event((byte)vk,  0x45, /*KEYEVENTF_KEYUP*/2, 0);
+		// 0x45 is always passed as the scan code.
+		keybd_event((byte)vk,  0x45, KEYEVENTF_KEYUP, 0);
 	}
 
 	public static void InjectKeyDown(Keys key)
@@ -33,17 +33,17 @@ class Keyboard
 
 	public static void InjectExtendedKeyDown(Keys key)
 	{
-		keybd_event((byte)key, 0x45, 1, 0);
+		keybd_event((byte)key, 0x45, KEYEVENTF_EXTENDEDKEY, 0);
 	}
 
 	public static void InjectKeyUp (Keys key)
 	{
-		keybd_event((byte)key, 0x45, /*KEYEVENTF_KEYUP*/2, 0);
+		keybd_event((byte)key, 0x45, KEYEVENTF_KEYUP, 0);
 	}
 
 	public static void InjectExtendedKeyUp(Keys key)
 	{
-		keybd_event((byte)key, 0x45, /*KEYEVENTF_KEYUP*/2 | KEYEVENTF_EXTENDEDKEY, 0);
+		keybd_event((byte)key, 0x45, KEYEVENTF_KEYUP | KEYEVENTF_EXTENDEDKEY, 0);
 	}
 
 	public static bool IsKeyPressed(VirtualKeys vkey)
