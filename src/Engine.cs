@@ -43,19 +43,19 @@ class MutedEngine : IEngine
 	{
 		if (!Clutching)
 		{
-			if (key == Keys.Capital || key == Keys.Capital)
+			if (key == Keys.Capital)
 			{
 				EngageClutch();
 			}
 		}
-		return Clutching && key != Keys.Capital && key != Keys.Capital;
+		return Clutching && key != Keys.Capital;
 	}
 
 	public bool HandleKeyUp(Keys key)
 	{
 		if (Clutching)
 		{
-			if (key == Keys.Capital || key == Keys.Capital)
+			if (key == Keys.Capital)
 			{
 				bool doubleTap = LastClutched.IsRunning && LastClutched.ElapsedMilliseconds <= DoubleTapTime;
 				// A restart on every release means any two releases within DoubleTapTime count as
@@ -68,7 +68,7 @@ class MutedEngine : IEngine
 				DisengageClutch();
 			}
 		}
-		return Clutching && key != Keys.Capital && key != Keys.Capital;
+		return Clutching && key != Keys.Capital;
 	}
 
 	public bool ClutchEngaged
@@ -130,7 +130,7 @@ class Engine : IEngine
 		{
 			if (!Clutching)
 			{
-				if (key == Keys.Capital || key == Keys.Capital)
+				if (key == Keys.Capital)
 				{
 					EngageClutch();
 					Logger.Debug("ENGAGED");
@@ -165,7 +165,7 @@ class Engine : IEngine
 	{
 		if (!Injecting)
 		{
-			if (Clutching && (key == Keys.Capital || key == Keys.Capital))
+			if (Clutching && key == Keys.Capital)
 			{
 				// A double tap needs two holds with no mapped action, released within
 				// DoubleTapTime milliseconds of each other.
@@ -212,7 +212,7 @@ class Engine : IEngine
 	{
 		// Caps Lock itself is always swallowed so the system never toggles it, except when it
 		// comes from our own injection.
-		return !Injecting && ((Clutching || key == Keys.Capital) || key == Keys.Capital);
+		return !Injecting && (Clutching || key == Keys.Capital);
 	}
 
 	private void EngageClutch()
